@@ -1,0 +1,13 @@
+using System;
+
+namespace TLWindowsEditorWinFormsDemo
+{
+    /// <summary>
+    /// Carries the chosen table dimensions; setters are public, so handlers see no enforced range.
+    /// </summary>
+    public class TableSizeEventArgs : EventArgs
+    {
+        public int Rows { get; set; }
+        public int Columns { get; set; }
+    }
+}
