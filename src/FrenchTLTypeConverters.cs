@@ -536,7 +536,7 @@ namespace TLWindowsEditorWinFormsDemo
         {
             get
             {
-                // A missing Unit property reads as FontUnit.Point. An existing value of another
+                // A missing Unit property reads as FontUnit.Points. An existing value of another
                 // type makes the cast throw.
                 object originalFontUnitValue = original.GetType().GetProperty("Unit")?.GetValue(original);
                 if (originalFontUnitValue != null)
@@ -546,7 +546,7 @@ namespace TLWindowsEditorWinFormsDemo
                 }
                 else
                 {
-                    return FontUnit.Point;
+                    return FontUnit.Points;
                 }
             }
             set

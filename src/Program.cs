@@ -7,7 +7,7 @@ using System.Threading;
 using System.Globalization;
 using ClosedXML.Excel;
 using System.IO;
-using Excel;
+using ExcelDataReader;
 
 namespace TLWindowsEditorWinFormsDemo
 {
@@ -43,14 +43,14 @@ namespace TLWindowsEditorWinFormsDemo
                 }
                 catch (CultureNotFoundException)
                 {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("an");
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("an");
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en");
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
                 }
             }
             else
             {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("an");
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("an");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
             }
             // Registers legacy code pages so Encoding.GetEncoding can return them; it runs before
             // any form exists, so label and spreadsheet code can rely on it.
@@ -87,6 +87,7 @@ namespace TLWindowsEditorWinFormsDemo
         }
         static void SendReport(Exception exception, string developerMessage = "")
         {
+            Services.AppLogger.LogError("/Program.SendReport/ " + developerMessage, exception.Message + " / " + exception.StackTrace);
         }
     }
 }

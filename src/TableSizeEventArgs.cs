@@ -5,7 +5,7 @@ namespace TLWindowsEditorWinFormsDemo
     /// <summary>
     /// Carries the chosen table dimensions; setters are public, so handlers see no enforced range.
     /// </summary>
-    public class TableSizeEventArgs : EventArgs
+    public partial class TableSizeEventArgs : EventArgs
     {
         public int Rows { get; set; }
         public int Columns { get; set; }

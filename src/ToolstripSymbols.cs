@@ -6,10 +6,15 @@ namespace TLWindowsEditorWinFormsDemo
     using System.Windows.Forms.Design;
     using System.Windows.Forms;
     using System.ComponentModel.Design;
+    using TLWindowsEditorWinFormsDemo.UserControls;
 
     //ToolStripSymbols class. Hosts the UCSymbols control in a ToolStrip
     public partial class ToolStripSymbols : ToolStripControlHost
     {
+        public ToolStripSymbols() : base(new UCSymbols())
+        {
+        }
+
         public UCSymbols UCSymbolsControl
         {
             // Returns null if the hosted control is not a UCSymbols, whereas the subscribe and
@@ -64,7 +69,7 @@ namespace TLWindowsEditorWinFormsDemo
     /// <summary>
     /// Provides data for the TableSizePicked event
     /// </summary>
-    public class TableSizeEventArgs : EventArgs
+    public partial class TableSizeEventArgs : EventArgs
     {
         /// <summary>
         /// Size is a value type and has no setter here, so handlers get a fixed copy of the chosen

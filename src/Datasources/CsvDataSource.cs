@@ -1,4 +1,4 @@
-using Excel;
+using ExcelDataReader;
 using Neodynamic.SDK.Printing;
 using System;
 using System.Collections.Generic;
@@ -15,6 +15,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using TLWindowsEditorWinFormsDemo.Models;
+using Color = System.Drawing.Color;
+using Font = System.Drawing.Font;
 
 namespace TLWindowsEditorWinFormsDemo.Datasources
 {

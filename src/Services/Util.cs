@@ -281,8 +281,8 @@ namespace TLWindowsEditorWinFormsDemo.Services
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 // The key is removed before Add so that it holds only the new value.
                 // RefreshSection below makes later AppSettings reads see the saved value.
-                config.AppSettings.Settings.Remove("licence");
-                config.AppSettings.Settings.Add("licence", licence);
+                config.AppSettings.Settings.Remove(Program.keyCleActivation);
+                config.AppSettings.Settings.Add(Program.keyCleActivation, licence);
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
 

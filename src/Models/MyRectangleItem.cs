@@ -1,0 +1,6 @@
+namespace TLWindowsEditorWinFormsDemo.Models
+{
+    public class MyRectangleItem
+    {
+    }
+}
