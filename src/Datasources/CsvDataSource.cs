@@ -9,6 +9,7 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -41,7 +42,8 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
 
         private List<LabelsMaping> labelsMaping = new List<LabelsMaping>();
 
-        private DataGridView cloneTable = new DataGridView();
+        // No new-row placeholder, which a search would copy back as an empty row.
+        private DataGridView cloneTable = new DataGridView { AllowUserToAddRows = false };
         private MainForm myForm=null;
         private string[,] values = null;
         private int num_rows = 0;
@@ -78,8 +80,30 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             InitializeComponent();
             myForm = form;
             this.tLabel = tLabel;
-            // textItems is whatever the field holds at this point. When it is null or empty, no
-            // text field rows are built.
+            // The label's items are read in label order, so indexItemText is the item's index.
+            textItems = new List<MyTextItem>();
+            barCodeItems = new List<MyBarCodeItem>();
+            imageItems = new List<MyImageItem>();
+            imageItemsSave = new List<MyImageItem>();
+            for (int i = 0; i < tLabel.Items.Count; i++)
+            {
+                if (tLabel.Items[i] is TextItem text)
+                {
+                    // Texts not in the printer's own font are drawn as images when printed.
+                    string type = text.Font.Name == null || text.Font.Name == "ZPL Font 0" ? "static" : "dynamic";
+                    textItems.Add(new MyTextItem(i, text.X, text.Y, text.Text, text.Font.Name, type, text.Name, text.Font.Size, text.RotationAngle, text.Font.Bold, text.Font.Italic, text.Font.Underline));
+                }
+                else if (tLabel.Items[i] is BarcodeItem barcode)
+                {
+                    barCodeItems.Add(new MyBarCodeItem(i, barcode.X, barcode.Y, barcode.Width.ToString(), barcode.Height, barcode.Symbology.ToString(), barcode.Code, barcode.Name, barcode.Font.Name, barcode.Font.Size, barcode.RotationAngle));
+                }
+                else if (tLabel.Items[i] is ImageItem image)
+                {
+                    MyImageItem myImage = new MyImageItem(i, image.X, image.Y, image.Width, image.Height, image.SourceFile, image.RotationAngle);
+                    imageItems.Add(myImage);
+                    imageItemsSave.Add(myImage);
+                }
+            }
             loadLabels(textItems);
         }
 
@@ -125,10 +149,9 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             {
                 foreach (MyBarCodeItem item in barCodeItems)
                 {
-                    // Text items are filtered on an empty nameId, but barcodes are filtered on
-                    // null. printSelectedTag filters barcodes on an empty nameId, so a barcode
-                    // combo only lines up when both tests agree.
-                    if(item.nameId != null)
+                    // Filtered on an empty nameId, as texts are and as printSelectedTag filters
+                    // barcodes, so each barcode combo lines up with its mapping.
+                    if(item.nameId != "")
                     {
                         Label label = new Label();
                         label.Location = new System.Drawing.Point(20, y);
@@ -360,6 +383,8 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                     }
                     int index = this.dataCsv.Columns.Add(columnCsv);
                 }
+                // The header's names are offered for the items' data fields in the grid.
+                if (entete.Checked) Global.DataFields = new List<string>(header);
                 foreach (ComboBox my in sourceListeColonnes) { my.Items.Clear();}
                 foreach (ComboBox my in sourceListeColonnes) {
                     
@@ -701,7 +726,9 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                                     // swaps them.
                                     img.RotateFlip(rotateFlipType);
 
-                                    img.Save("ImgTextDyn\\imageDyn" + indexImage + ".png");
+                                    // Saved through a stream: Mono maps backslash paths for File, not for Image.Save.
+                                    using (FileStream imgFile = File.Create("ImgTextDyn\\imageDyn" + indexImage + ".png"))
+                                        img.Save(imgFile, ImageFormat.Png);
                                     string imgPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\ImgTextDyn\\imageDyn" + indexImage + ".png";
 
                                     MyImageItem itemImage = new MyImageItem
@@ -767,10 +794,19 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                 if (tagList != null && tagList.Count > 0) {
                     
                     foreach (Tag tag in tagList) {
+                        globalZplText += this.tagToZpl(tag);
                     }
 
                     tagList.Clear();
                     try {
+                        // The printer takes raw ZPL over TCP at the address set in App.config.
+                        string ip = ConfigDataManagerAppConfig.GetValueFromAppConfig("ipImprimante");
+                        int port = Convert.ToInt32(ConfigDataManagerAppConfig.GetValueFromAppConfig("portImprimante"));
+                        using (TcpClient printer = new TcpClient(ip, port))
+                        {
+                            byte[] zpl = Encoding.UTF8.GetBytes(globalZplText);
+                            printer.GetStream().Write(zpl, 0, zpl.Length);
+                        }
                     }
                     catch (Exception ex) {
                         MessageBox.Show(ex.Message, "Error",
@@ -778,6 +814,68 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// One ZPL II label for the tag: texts in the printer font, barcodes, then the images,
+        /// among them the texts drawn in other fonts. ^CI28 reads the field data as UTF-8.
+        /// </summary>
+        private string tagToZpl(Tag tag)
+        {
+            StringBuilder zpl = new StringBuilder("^XA^CI28");
+            foreach (MyTextItem text in tag.textItems.Where(t => t.type != "dynamic"))
+            {
+                zpl.Append("^FO" + toDots(text.x) + "," + toDots(text.y) + "^A0" + orientation(text.rotationAngle) + "," + (int)Math.Round(text.fontSize * 203 / 72));
+                zpl.Append("^FD" + text.text + "^FS");
+            }
+            foreach (MyBarCodeItem barcode in tag.barCodeItems)
+            {
+                int height = toDots(barcode.height);
+                string o = orientation(barcode.rotationAngle);
+                zpl.Append("^FO" + toDots(barcode.x) + "," + toDots(barcode.y));
+                switch (barcode.symbology)
+                {
+                    case "Code39": zpl.Append("^B3" + o + ",N," + height + ",Y,N^FD" + barcode.text); break;
+                    case "Ean13": zpl.Append("^BE" + o + "," + height + ",Y,N^FD" + barcode.text); break;
+                    case "QRCode": zpl.Append("^BQN,2,4^FDQA," + barcode.text); break;
+                    default: zpl.Append("^BC" + o + "," + height + ",Y,N,N^FD" + barcode.text); break;
+                }
+                zpl.Append("^FS");
+            }
+            foreach (MyImageItem image in tag.imageItems)
+            {
+                // Opened through a stream: Mono maps backslash paths for File, not for Bitmap.
+                using (FileStream stream = File.OpenRead(image.source))
+                using (Bitmap bitmap = new Bitmap(stream))
+                {
+                    zpl.Append(Services.Converting.BitmapToZPLII(bitmap, toDots(image.x), toDots(image.y)));
+                }
+            }
+            return zpl.Append("^XZ").ToString();
+        }
+
+        // Label units to printer dots at 203 dpi.
+        private int toDots(double value)
+        {
+            double unitsPerInch;
+            switch (this.tLabel.UnitType)
+            {
+                case UnitType.Millimeters: unitsPerInch = 25.4; break;
+                case UnitType.Centimeters: unitsPerInch = 2.54; break;
+                case UnitType.Points: unitsPerInch = 72; break;
+                case UnitType.Picas: unitsPerInch = 6; break;
+                case UnitType.Mils: unitsPerInch = 1000; break;
+                case UnitType.Twips: unitsPerInch = 1440; break;
+                case UnitType.Inches: unitsPerInch = 1; break;
+                default: unitsPerInch = 203; break;
+            }
+            return (int)Math.Round(value * 203 / unitsPerInch);
+        }
+
+        // ZPL field orientation for a rotation of 0, 90, 180 or 270 degrees.
+        private static string orientation(int rotationAngle)
+        {
+            return "NRIB".Substring(rotationAngle / 90 % 4, 1);
         }
 
         private static RotateFlipType GetOrientationToFlipType(int orientationValue)
@@ -1090,7 +1188,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
 
         private void buttonPrint_Click(object sender, EventArgs e)
         {
-
+            this.button3_Click(sender, e);
         }
 
         protected override void Dispose(bool disposing)
@@ -1290,6 +1388,8 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.entete.TabIndex = 5;
             this.entete.Text = "Fichier avec entête";
             this.entete.UseVisualStyleBackColor = true;
+            this.entete.Click += new System.EventHandler(this.entete_Click);
+            this.entete.CheckedChanged += new System.EventHandler(this.entete_CheckedChanged);
             // 
             // sansEntete
             // 
@@ -1344,6 +1444,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.Controls.Add(this.page1);
             this.Name = "CsvDataSource";
             this.Text = "CsvDataSource";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CsvDataSource_FormClosing);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.groupBox3.ResumeLayout(false);

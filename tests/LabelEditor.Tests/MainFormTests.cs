@@ -83,5 +83,17 @@ namespace LabelEditor.Tests
             Assert.Equal("123456789", barcode.Code);
             Assert.Equal("Texte°", text.Text);
         }
+
+        [Fact]
+        public void TheCsvButtonOpensTheDataSourceOnTheLabelsNamedItems()
+        {
+            Click("texteButton");
+            Editor.CurrentSelection.Name = "produit";
+            Click("texteButton");
+
+            var shown = Dialogs.Answer(() => Click("csvButton"),
+                window => string.Join(",", window.Controls.Find("elementsPanel", true)[0].Controls.OfType<Label>().Select(l => l.Text)));
+            Assert.Equal(new[] { "produit" }, shown);
+        }
     }
 }
