@@ -270,7 +270,8 @@ namespace TLWindowsEditorWinFormsDemo
             public override object? ConvertFrom(ITypeDescriptorContext? context, System.Globalization.CultureInfo? culture, object? value)
             {
                 if (value is string str)
-                    return float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
+                    // Read in the culture the value is shown in, so "12,5" is 12.5 in French.
+                    return float.Parse(str, culture ?? System.Globalization.CultureInfo.CurrentCulture);
                 return base.ConvertFrom(context, culture, value);
             }
             public override object? ConvertTo(ITypeDescriptorContext? context, System.Globalization.CultureInfo? culture, object? value, Type destinationType)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Linq;
 using Neodynamic.SDK.Printing;
@@ -75,6 +76,15 @@ namespace LabelEditor.Tests
             Assert.Equal("Millimètres", unit.ConvertToString(FontUnit.Millimeters));
             Assert.Equal(FontUnit.Millimeters, unit.ConvertFromString("millimètres"));
             Assert.Throws<FormatException>(() => unit.ConvertFromString("Lieues"));
+        }
+
+        [Fact]
+        public void PositionsAreReadInTheCultureTheyAreShownIn()
+        {
+            ProxyPropertyDescriptor.RoundedFloatConverter position = new ProxyPropertyDescriptor.RoundedFloatConverter();
+            CultureInfo french = new CultureInfo("fr-FR");
+            Assert.Equal("12,35", position.ConvertTo(null, french, 12.3456, typeof(string)));
+            Assert.Equal(12.5f, position.ConvertFrom(null, french, "12,5"));
         }
 
         [Fact]
