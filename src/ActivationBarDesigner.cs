@@ -29,7 +29,8 @@ namespace TLWindowsEditorWinFormsDemo
             {
                 Util.saveLicence(this.cleTextBox.Text);
                 this.Hide();
-                new MainForm().ShowDialog();
+                using (MainForm mainForm = new MainForm())
+                    mainForm.ShowDialog();
                 this.Close();
             }
             else

@@ -45,7 +45,8 @@ namespace TLWindowsEditorWinFormsDemo
 
         private void csvButton_Click(object sender, EventArgs e)
         {
-            new CsvDataSource(this, this.label).ShowDialog(this);
+            using (CsvDataSource csvDataSource = new CsvDataSource(this, this.label))
+                csvDataSource.ShowDialog(this);
         }
 
         private void labelEditor_SelectionChanged(object sender, EventArgs e)
