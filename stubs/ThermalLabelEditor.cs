@@ -1,5 +1,5 @@
 // Stand-in for the label SDK's designer control (namespace Neodynamic.Windows.ThermalLabelEditor),
-// which no registry here serves. It shows the label, draws each item plainly and selects the item
+// which no registry here serves. It shows the label, draws each item plainly and selects the smallest item
 // under a click: no dragging, resizing, zoom or undo. Written from the program's callers alone.
 using System;
 using System.Drawing;
@@ -129,7 +129,7 @@ namespace Neodynamic.Windows.ThermalLabelEditor
             if (label == null)
                 return;
             PointF point = new PointF(e.X - Border, e.Y - Border);
-            SelectItem(label.Items.LastOrDefault(item => ItemBounds(item).Contains(point)));
+            SelectItem(label.Items.Where(item => ItemBounds(item).Contains(point)).Reverse().OrderBy(item => item.Width * item.Height).FirstOrDefault());
         }
     }
 }
