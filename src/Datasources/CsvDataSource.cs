@@ -234,7 +234,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             // adds a new entry.
             if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\fileMapping.xml") == false)
             {
-                using (XmlWriter writer = XmlWriter.Create("fileMapping.xml"))
+                using (XmlWriter writer = XmlWriter.Create(Path.GetDirectoryName(Application.ExecutablePath) + "\\fileMapping.xml"))
                 {
                     writer.WriteStartDocument();
                     writer.WriteStartElement("Files");
@@ -711,7 +711,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                                 // affichage dans notre dossier des images temp
                                 try
                                 {
-                                    Directory.CreateDirectory("ImgTextDyn");
+                                    Directory.CreateDirectory(Path.GetDirectoryName(Application.ExecutablePath) + "\\ImgTextDyn");
                                       // indexImage keeps counting across rows, so each dynamic
                                       // text in one print run gets its own imageDynN.png. An older
                                       // file with the same number is removed first.
@@ -727,7 +727,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                                     img.RotateFlip(rotateFlipType);
 
                                     // Saved through a stream: Mono maps backslash paths for File, not for Image.Save.
-                                    using (FileStream imgFile = File.Create("ImgTextDyn\\imageDyn" + indexImage + ".png"))
+                                    using (FileStream imgFile = File.Create(Path.GetDirectoryName(Application.ExecutablePath) + "\\ImgTextDyn\\imageDyn" + indexImage + ".png"))
                                         img.Save(imgFile, ImageFormat.Png);
                                     string imgPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\ImgTextDyn\\imageDyn" + indexImage + ".png";
 
