@@ -780,7 +780,6 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                     }
 
                     // quantities prints
-                     qty = this.dataCsv.SelectedRows.Count;
                     if (radioButtonQty.Checked) {
                         for (int i = 0; i < qty; i++) {
                             tagList.Add(new Tag(listTextItem, listbarCodeItem, imageItems));

@@ -29,7 +29,7 @@ namespace LabelEditor.Tests
 
         public CsvDataSourceTests()
         {
-            File.WriteAllText(csvFile, "Produit;Prix;Code\nPomme;1,20 €;12345\nPoire;2,50 €;67890\nPêche;3,10 €;55555\n");
+            File.WriteAllText(csvFile, "Produit;Prix;Code;Qté\nPomme;1,20 €;12345;2\nPoire;2,50 €;67890;1\nPêche;3,10 €;55555;3\n");
             using (Bitmap logo = new Bitmap(16, 8))
             using (FileStream stream = File.Create(logoFile))
                 logo.Save(stream, ImageFormat.Png);
@@ -119,9 +119,9 @@ namespace LabelEditor.Tests
         {
             CsvDataSource window = Open();
             ImportWithHeader(window);
-            Assert.Equal(new[] { "Produit", "Prix", "Code" }, Combos(window)[0].Items.Cast<string>());
+            Assert.Equal(new[] { "Produit", "Prix", "Code", "Qté" }, Combos(window)[0].Items.Cast<string>());
             Assert.Equal(new[] { "Pomme", "Poire", "Pêche" }, Rows(window));
-            Assert.Equal(new[] { "Produit", "Prix", "Code" }, Global.DataFields);
+            Assert.Equal(new[] { "Produit", "Prix", "Code", "Qté" }, Global.DataFields);
         }
 
         [Fact]
@@ -146,13 +146,7 @@ namespace LabelEditor.Tests
             ImportWithHeader(window);
             Map(window, "Produit", "Prix", "Code");
 
-            string job;
-            using (FakePrinter printer = new FakePrinter())
-            {
-                Assert.Empty(Print(window, 0, 1));
-                job = printer.Job;
-            }
-
+            string job = Job(window, 0, 1);
             string[] labels = Regex.Matches(job, @"\^XA.*?\^XZ", RegexOptions.Singleline).Cast<Match>().Select(m => m.Value).ToArray();
             Assert.Equal(2, labels.Length);
             string pomme = labels.Single(l => l.Contains("^FDPomme^FS"));
@@ -162,6 +156,29 @@ namespace LabelEditor.Tests
             Assert.DoesNotContain("1,20", pomme);
             Assert.Equal(2, Regex.Matches(pomme, @"\^GFA").Count);
             Assert.Contains(labels, l => l.Contains("^FD67890^FS"));
+        }
+
+        private static string Job(CsvDataSource window, params int[] rows)
+        {
+            using (FakePrinter printer = new FakePrinter())
+            {
+                Assert.Empty(Print(window, rows));
+                return printer.Job;
+            }
+        }
+
+        [Fact]
+        public void WithQuantitiesEachRowIsPrintedAsOftenAsItsColumnSays()
+        {
+            CsvDataSource window = Open();
+            ImportWithHeader(window);
+            Map(window, "Produit", "Prix", "Code");
+            Get<RadioButton>(window, "radioButtonQty").Checked = true;
+            Get<ComboBox>(window, "comboBoxQty").SelectedItem = "Qté";
+
+            string job = Job(window, 0, 2);
+            Assert.Equal(2, Regex.Matches(job, @"\^FDPomme\^FS").Count);
+            Assert.Equal(3, Regex.Matches(job, @"\^FDPêche\^FS").Count);
         }
 
         [Fact]
