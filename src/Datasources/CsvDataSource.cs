@@ -690,6 +690,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                         // ajout des parti dynamic text image 
                         if (itemText.type == "dynamic")
                         {
+                            styleGrag = styleItalic = styleSouligne = FontStyle.Regular;
                             if (itemText.gras)
                             {
                                 styleGrag = FontStyle.Bold;

@@ -182,6 +182,21 @@ namespace LabelEditor.Tests
         }
 
         [Fact]
+        public void ABoldDrawnTextLeavesTheNextOnePlain()
+        {
+            label.Items.Insert(1, new TextItem { Name = "promo", X = 50, Y = 12, Font = new Neodynamic.SDK.Printing.Font { Name = "Arial", Size = 12, Bold = true } });
+            CsvDataSource window = Open();
+            ImportWithHeader(window);
+            Map(window, "Produit", "Prix", "Prix", "Code");
+
+            // The same price, drawn bold at 50 mm and plain at 5 mm.
+            string job = Job(window, 0);
+            string[] drawn = new[] { "400,96", "40,96" }.Select(at => Regex.Match(job, @"\^FO" + at + @"(\^GFA[^\^]*)").Groups[1].Value).ToArray();
+            Assert.All(drawn, Assert.NotEmpty);
+            Assert.NotEqual(drawn[0], drawn[1]);
+        }
+
+        [Fact]
         public void TheMappingIsSavedOnCloseAndComesBackWithTheFile()
         {
             CsvDataSource first = Open();
