@@ -704,8 +704,9 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                                 styleSouligne = FontStyle.Underline;
                             }
 
-                            // creation de texte en image
-                            Image img = this.DrawText(convertToAsccii(itemText.text), new Font(itemText.font, Convert.ToUInt32(itemText.fontSize * 1.7), styleGrag | styleItalic | styleSouligne), Color.Black, Color.White);
+                            // creation de texte en image; the font and the image are released after this text
+                            using Font font = new Font(itemText.font, Convert.ToUInt32(itemText.fontSize * 1.7), styleGrag | styleItalic | styleSouligne);
+                            using Image img = this.DrawText(convertToAsccii(itemText.text), font, Color.Black, Color.White);
 
                             if (img != null)
                             {
@@ -1145,12 +1146,11 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                     for (int i = 0; i < str.Length; i++)
                     {
                         line = str.Substring(i, 1);
-                        if (line.Equals("_"))
+                        if (line.Equals("_") && i + 2 < str.Length && Uri.IsHexDigit(str[i + 1]) && Uri.IsHexDigit(str[i + 2]))
                         {
                             // An underscore followed by two hex digits becomes one character, so
                             // "_41" becomes "A". Replace changes every copy of that escape in the
-                            // string at once. An underscore in the last two characters makes
-                            // Substring throw, and the method then returns null.
+                            // string at once. Any other underscore stays as it is.
                             temp = str.Substring(i, 3);
                             temp2 = str.Substring(i+1, 2);
                             str = str.Replace(temp, HexStringToascci(temp2));
