@@ -34,7 +34,7 @@ namespace TLWindowsEditorWinFormsDemo
             {"StrokeStylePattern", "Motif de contour"},
             {"StrokeThickness", "Épaisseur de contour"},
             {"BackColor", "Couleur d'arrière-plan"},
-            {"BackColorHex", "Couleur de remplissage (hexadécimal)"},
+            {"BackColorHex", "Couleur d'arrière-plan (hexadécimal)"},
             {"BorderColor", "Couleur de bordure"},
             {"BorderColorHex", "Couleur de bordure (hexadécimal)"},
             {"BorderThickness", "Épaisseur de bordure"},
@@ -1501,8 +1501,8 @@ namespace TLWindowsEditorWinFormsDemo
             private static readonly Dictionary<Neodynamic.SDK.Printing.StrokeStyle, string> FrenchTranslations = new Dictionary<Neodynamic.SDK.Printing.StrokeStyle, string>
     {
         { Neodynamic.SDK.Printing.StrokeStyle.Solid, "Plein" },
-        { Neodynamic.SDK.Printing.StrokeStyle.Dot, "Tirets" },
-        { Neodynamic.SDK.Printing.StrokeStyle.DashDot, "Points" },
+        { Neodynamic.SDK.Printing.StrokeStyle.Dot, "Points" },
+        { Neodynamic.SDK.Printing.StrokeStyle.DashDot, "Tiret-point" },
 
     };
 
@@ -1567,8 +1567,8 @@ namespace TLWindowsEditorWinFormsDemo
     {
         { Neodynamic.SDK.Printing.BarcodeSizing.None, "Aucun" },
         { Neodynamic.SDK.Printing.BarcodeSizing.Fill, "Remplir" },
-        { Neodynamic.SDK.Printing.BarcodeSizing.Fit, "Ajustement proportionnel" },
-        { Neodynamic.SDK.Printing.BarcodeSizing.FitProportional, "Taille automatique" }
+        { Neodynamic.SDK.Printing.BarcodeSizing.Fit, "Ajuster" },
+        { Neodynamic.SDK.Printing.BarcodeSizing.FitProportional, "Ajustement proportionnel" }
     };
 
             private static readonly Dictionary<string, Neodynamic.SDK.Printing.BarcodeSizing> ReverseTranslations =

@@ -76,6 +76,10 @@ namespace LabelEditor.Tests
             Assert.Equal("Millimètres", unit.ConvertToString(FontUnit.Millimeters));
             Assert.Equal(FontUnit.Millimeters, unit.ConvertFromString("millimètres"));
             Assert.Throws<FormatException>(() => unit.ConvertFromString("Lieues"));
+
+            // Each label applies the pattern or the sizing it names.
+            Assert.Equal(StrokeStyle.Dot, new TranslatedItemProxy.StrokeStyleConverter().ConvertFromString("Points"));
+            Assert.Equal(BarcodeSizing.FitProportional, new TranslatedItemProxy.BarcodeSizingConverter().ConvertFromString("Ajustement proportionnel"));
         }
 
         [Fact]
