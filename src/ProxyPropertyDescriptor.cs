@@ -301,7 +301,7 @@ namespace TLWindowsEditorWinFormsDemo
                     var edSvc = (System.Windows.Forms.Design.IWindowsFormsEditorService?)provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService));
                     if (edSvc != null)
                     {
-                        var listBox = new System.Windows.Forms.ListBox
+                        using var listBox = new System.Windows.Forms.ListBox
                         {
                             BorderStyle = System.Windows.Forms.BorderStyle.None
                         };

@@ -19,7 +19,7 @@ namespace TLWindowsEditorWinFormsDemo
         public override object? EditValue(System.ComponentModel.ITypeDescriptorContext? context, System.IServiceProvider? provider, object? value)
         {
             string? colorHex = value as string;
-            System.Windows.Forms.ColorDialog colorDialog = new System.Windows.Forms.ColorDialog();
+            using System.Windows.Forms.ColorDialog colorDialog = new System.Windows.Forms.ColorDialog();
             colorDialog.Color = System.Drawing.ColorTranslator.FromHtml(colorHex);
             if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
