@@ -80,7 +80,10 @@ namespace TLWindowsEditorWinFormsDemo
             }
         }
 
-        internal static void ExecuteCreate(string connectionString, string requête)
+        /// <summary>
+        /// Returns false on any failure.
+        /// </summary>
+        internal static bool ExecuteCreate(string connectionString, string requête)
         {
             try
             {
@@ -89,11 +92,13 @@ namespace TLWindowsEditorWinFormsDemo
                     con.Open();
                     SqlCommand command = con.CreateCommand();
                     command.CommandText = requête;
-                    SqlDataAdapter da = new SqlDataAdapter(command);
+                    command.ExecuteNonQuery();
+                    return true;
                 }
             }
             catch (Exception)
             {
+                return false;
             }
         }
        
