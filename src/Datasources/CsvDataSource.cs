@@ -728,10 +728,10 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                                     // swaps them.
                                     img.RotateFlip(rotateFlipType);
 
-                                    // Saved through a stream: Mono maps backslash paths for File, not for Image.Save.
-                                    using (FileStream imgFile = File.Create(Path.GetDirectoryName(Application.ExecutablePath) + "\\ImgTextDyn\\imageDyn" + indexImage + ".png"))
-                                        img.Save(imgFile, ImageFormat.Png);
                                     string imgPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\ImgTextDyn\\imageDyn" + indexImage + ".png";
+                                    // Saved through a stream: Mono maps backslash paths for File, not for Image.Save.
+                                    using (FileStream imgFile = File.Create(imgPath))
+                                        img.Save(imgFile, ImageFormat.Png);
 
                                     MyImageItem itemImage = new MyImageItem
                                         (
