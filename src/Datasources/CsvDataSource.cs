@@ -23,7 +23,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
 {
     public class CsvDataSource : Form
     {
-        private FontStyle styleGrag;
+        private FontStyle styleGras;
         private FontStyle styleItalic;
         private FontStyle styleSouligne;
         private List<ComboBox> sourceListeColonnes = new List<ComboBox>();
@@ -690,10 +690,10 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                         // ajout des parti dynamic text image 
                         if (itemText.type == "dynamic")
                         {
-                            styleGrag = styleItalic = styleSouligne = FontStyle.Regular;
+                            styleGras = styleItalic = styleSouligne = FontStyle.Regular;
                             if (itemText.gras)
                             {
-                                styleGrag = FontStyle.Bold;
+                                styleGras = FontStyle.Bold;
                             }
                             if (itemText.italic)
                             {
@@ -705,8 +705,8 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                             }
 
                             // creation de texte en image; the font and the image are released after this text
-                            using Font font = new Font(itemText.font, Convert.ToUInt32(itemText.fontSize * 1.7), styleGrag | styleItalic | styleSouligne);
-                            using Image img = this.DrawText(convertToAsccii(itemText.text), font, Color.Black, Color.White);
+                            using Font font = new Font(itemText.font, Convert.ToUInt32(itemText.fontSize * 1.7), styleGras | styleItalic | styleSouligne);
+                            using Image img = this.DrawText(convertToAscii(itemText.text), font, Color.Black, Color.White);
 
                             if (img != null)
                             {
@@ -1134,7 +1134,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             }
         }
 
-        public String convertToAsccii(String str)
+        public String convertToAscii(String str)
         {
             try
             {
@@ -1153,7 +1153,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                             // string at once. Any other underscore stays as it is.
                             temp = str.Substring(i, 3);
                             temp2 = str.Substring(i+1, 2);
-                            str = str.Replace(temp, HexStringToascci(temp2));
+                            str = str.Replace(temp, HexStringToAscii(temp2));
                         }
                     }
                 }
@@ -1165,7 +1165,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             }
         }
 
-        public static string HexStringToascci(string hexString)
+        public static string HexStringToAscii(string hexString)
         {
             if (hexString == null)
                 throw new ArgumentNullException("hexString");
