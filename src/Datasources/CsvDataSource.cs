@@ -54,7 +54,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
         DataSet result = new DataSet();
         private bool filePathExist = false;
         private ThermalLabel tLabel;
-        private Button button2;
+        private Button buttonSearch;
         private GroupBox groupBox2;
         private TextBox searchtextBox;
         private Button buttonPrint;
@@ -64,7 +64,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
         private RadioButton radioButtonQtyUniq;
         private GroupBox groupBox3;
         private Panel elementsPanel;
-        private Button button3;
+        private Button buttonPreview;
         private DataGridView dataCsv;
         private Panel page2;
         private GroupBox groupBox1;
@@ -209,7 +209,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                     // The print buttons are enabled and the mapping is loaded even if LoadCsv
                     // failed and values is null.
                     this.buttonPrint.Enabled = true;
-                    this.button3.Enabled = true;
+                    this.buttonPreview.Enabled = true;
                     loadFileMapping(txtFileToImport.Text);
                 }
             }
@@ -448,7 +448,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             return null;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void parcourirBtn_Click(object sender, EventArgs e)
         {
             this.labelsMaping.Clear();
             this.header.Clear();
@@ -561,7 +561,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
         /// <summary>
         /// Print All 
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void printAll(object sender, EventArgs e)
         {
             // The mapping is read from the combos and saved before printing, so a file reopened
             // later gets the same column choices back.
@@ -947,7 +947,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.dataCsv.Columns.Clear();
             this.txtFileToImport.Text = "";
             this.buttonPrint.Enabled = false;
-            this.button3.Enabled = false;
+            this.buttonPreview.Enabled = false;
         }
 
         private void entete_CheckedChanged(object sender, EventArgs e)
@@ -1047,7 +1047,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             }
         }
 
-        private void button2_Click_1(object sender, EventArgs e)
+        private void buttonSearch_Click(object sender, EventArgs e)
         {
             // The full file is reloaded into the grid before searching, so each search filters all
             // rows rather than the previous result.
@@ -1055,12 +1055,12 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             searchValue();
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonQtyUniq_CheckedChanged(object sender, EventArgs e)
         {
             this.comboBoxQty.Enabled = false;
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonQty_CheckedChanged(object sender, EventArgs e)
         {
             this.comboBoxQty.Enabled = true;
         }
@@ -1188,7 +1188,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
 
         private void buttonPrint_Click(object sender, EventArgs e)
         {
-            this.button3_Click(sender, e);
+            this.printAll(sender, e);
         }
 
         protected override void Dispose(bool disposing)
@@ -1202,7 +1202,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
 
         private void InitializeComponent()
         {
-            this.button2 = new System.Windows.Forms.Button();
+            this.buttonSearch = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.searchtextBox = new System.Windows.Forms.TextBox();
             this.buttonPrint = new System.Windows.Forms.Button();
@@ -1212,7 +1212,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.radioButtonQtyUniq = new System.Windows.Forms.RadioButton();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.elementsPanel = new System.Windows.Forms.Panel();
-            this.button3 = new System.Windows.Forms.Button();
+            this.buttonPreview = new System.Windows.Forms.Button();
             this.dataCsv = new System.Windows.Forms.DataGridView();
             this.page2 = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -1230,20 +1230,20 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.page1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // button2
+            // buttonSearch
             // 
-            this.button2.Location = new System.Drawing.Point(242, 28);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(84, 23);
-            this.button2.TabIndex = 0;
-            this.button2.Text = "Rechercher";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click_1);
+            this.buttonSearch.Location = new System.Drawing.Point(242, 28);
+            this.buttonSearch.Name = "buttonSearch";
+            this.buttonSearch.Size = new System.Drawing.Size(84, 23);
+            this.buttonSearch.TabIndex = 0;
+            this.buttonSearch.Text = "Rechercher";
+            this.buttonSearch.UseVisualStyleBackColor = true;
+            this.buttonSearch.Click += new System.EventHandler(this.buttonSearch_Click);
             // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.searchtextBox);
-            this.groupBox2.Controls.Add(this.button2);
+            this.groupBox2.Controls.Add(this.buttonSearch);
             this.groupBox2.Enabled = false;
             this.groupBox2.Location = new System.Drawing.Point(447, 12);
             this.groupBox2.Name = "groupBox2";
@@ -1299,7 +1299,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.radioButtonQty.TabIndex = 1;
             this.radioButtonQty.Text = "Quantité > 1";
             this.radioButtonQty.UseVisualStyleBackColor = true;
-            this.radioButtonQty.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.radioButtonQty.CheckedChanged += new System.EventHandler(this.radioButtonQty_CheckedChanged);
             // 
             // radioButtonQtyUniq
             // 
@@ -1337,16 +1337,16 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.elementsPanel.Size = new System.Drawing.Size(332, 387);
             this.elementsPanel.TabIndex = 0;
             // 
-            // button3
+            // buttonPreview
             // 
-            this.button3.Enabled = false;
-            this.button3.Location = new System.Drawing.Point(596, 427);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 10;
-            this.button3.Text = "Apercu";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Visible = false;
+            this.buttonPreview.Enabled = false;
+            this.buttonPreview.Location = new System.Drawing.Point(596, 427);
+            this.buttonPreview.Name = "buttonPreview";
+            this.buttonPreview.Size = new System.Drawing.Size(75, 23);
+            this.buttonPreview.TabIndex = 10;
+            this.buttonPreview.Text = "Apercu";
+            this.buttonPreview.UseVisualStyleBackColor = true;
+            this.buttonPreview.Visible = false;
             // 
             // dataCsv
             // 
@@ -1360,7 +1360,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             // 
             // page2
             // 
-            this.page2.Controls.Add(this.button3);
+            this.page2.Controls.Add(this.buttonPreview);
             this.page2.Controls.Add(this.dataCsv);
             this.page2.Controls.Add(this.groupBox1);
             this.page2.Controls.Add(this.buttonPrint);
@@ -1420,7 +1420,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             this.parcourirBtn.TabIndex = 2;
             this.parcourirBtn.Text = "Parcourir";
             this.parcourirBtn.UseVisualStyleBackColor = true;
-            this.parcourirBtn.Click += new System.EventHandler(this.button1_Click);
+            this.parcourirBtn.Click += new System.EventHandler(this.parcourirBtn_Click);
             // 
             // page1
             // 

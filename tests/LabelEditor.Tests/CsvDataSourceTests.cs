@@ -129,7 +129,7 @@ namespace LabelEditor.Tests
         {
             CsvDataSource window = Open();
             ImportWithHeader(window);
-            Button search = Get<Button>(window, "button2");
+            Button search = Get<Button>(window, "buttonSearch");
 
             Get<TextBox>(window, "searchtextBox").Text = "po";
             Assert.Empty(Dialogs.Answer(search.PerformClick));
