@@ -385,23 +385,23 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                 }
                 // The header's names are offered for the items' data fields in the grid.
                 if (entete.Checked) Global.DataFields = new List<string>(header);
-                foreach (ComboBox my in sourceListeColonnes) { my.Items.Clear();}
-                foreach (ComboBox my in sourceListeColonnes) {
+                foreach (ComboBox comboBox in sourceListeColonnes) { comboBox.Items.Clear();}
+                foreach (ComboBox comboBox in sourceListeColonnes) {
                     
                     // Without a header the combo items are "1".."n". loadMaping relies on this and
                     // parses the text straight to a 1-based column number.
                     if (!this.enteteShow) {
                          for (int i = 0; i < num_cols; i++) {
-                            my.Items.Add((i + 1).ToString());
+                            comboBox.Items.Add((i + 1).ToString());
                         }
                     }else {
                         for (int i = 0; i < num_cols; i++) {
-                            my.Items.Add(lines[0].Split(';')[i]);
+                            comboBox.Items.Add(lines[0].Split(';')[i]);
                         }
                     }
                     // Preselecting index 0 means every field maps to the first column until the
                     // user or a saved mapping changes it. This throws if the file has no columns.
-                    my.SelectedIndex = 0;
+                    comboBox.SelectedIndex = 0;
                 }
 
                 this.comboBoxQty.Items.Clear();
@@ -909,32 +909,29 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
         private void loadMaping()
         {
             this.labelsMaping.Clear();
-            foreach (ComboBox my in sourceListeColonnes)
+            foreach (ComboBox comboBox in sourceListeColonnes)
             {
                 if (!this.enteteShow)
                 {
                     // Without a header the combo text is the 1-based column number itself.
-                    LabelsMaping labelsMaping = new LabelsMaping(my.Name, Convert.ToInt32(my.Text));
+                    LabelsMaping labelsMaping = new LabelsMaping(comboBox.Name, Convert.ToInt32(comboBox.Text));
                     this.labelsMaping.Add(labelsMaping);
                 }
                 else
                 {
                     // IndexOf is 0-based, so adding 1 gives the 1-based number used everywhere
                     // else. An unknown name gives -1 and so stores 0.
-                    LabelsMaping labelsMaping = new LabelsMaping(my.Name, getcolonIndex(my)+1);
+                    LabelsMaping labelsMaping = new LabelsMaping(comboBox.Name, getcolonIndex(comboBox)+1);
                     this.labelsMaping.Add(labelsMaping);
                 }
             }
         }
 
-        private int getcolonIndex(ComboBox T)
+        private int getcolonIndex(ComboBox comboBox)
         {
-            int index = 0;
-            string label= T.Text;
             // This returns -1 when the text is not a header name, including when nothing is
             // selected.
-            index = header.IndexOf(label);
-            return index;
+            return header.IndexOf(comboBox.Text);
         }
 
         private void sansEntete_CheckedChanged(object sender, EventArgs e)
