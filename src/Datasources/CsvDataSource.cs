@@ -184,14 +184,14 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             try
             {
                 OpenFileDialog choofdlog = new OpenFileDialog();
-                choofdlog.InitialDirectory = Application.ExecutablePath.ToString();
+                choofdlog.InitialDirectory = Application.ExecutablePath;
                 choofdlog.Filter = "Excel files (*.csv)|*.csv|All files (*.*)|*.*";
                 choofdlog.FilterIndex = 1;
                 choofdlog.RestoreDirectory = true;
 
                 if (choofdlog.ShowDialog() == DialogResult.OK)
                 {
-                    txtFileToImport.Text = choofdlog.FileName.ToString();
+                    txtFileToImport.Text = choofdlog.FileName;
 
                     // read csv export
                     try
@@ -221,9 +221,8 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             }
         }
 
-        private void loadFileMapping(String input)
+        private void loadFileMapping(String path)
         {
-            string path = input;
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Indent = true;
             settings.OmitXmlDeclaration = true;
@@ -255,13 +254,12 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             }
         }
 
-        private void fillColumns(String input)
+        private void fillColumns(String path)
         {
-            string pathCheck = input;
             string myPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\fileMapping.xml";
             XDocument xdoc = XDocument.Load(myPath);
             var res = from r in xdoc.Descendants("File")
-                      where (string)r.Attribute("path") == pathCheck
+                      where (string)r.Attribute("path") == path
                       select r;
 
             for(int i = 0; i < this.sourceListeColonnes.Count; i++)
@@ -281,9 +279,8 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             }
         }
 
-        private bool checkFile(String input)
+        private bool checkFile(String path)
         {
-            string path = input;
             bool isSamePath = false;
             string myPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\fileMapping.xml";
             string readText = File.ReadAllText(myPath, Encoding.UTF8);
@@ -381,7 +378,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                         header.Add(lines[0].Split(';')[i]);
                         indice = 1;
                     }
-                    int index = this.dataCsv.Columns.Add(columnCsv);
+                    this.dataCsv.Columns.Add(columnCsv);
                 }
                 // The header's names are offered for the items' data fields in the grid.
                 if (entete.Checked) Global.DataFields = new List<string>(header);
@@ -470,10 +467,10 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
             }
             List<string> listExcelTabs = new List<string>();
             for (int i = 0; i < result.Tables.Count; i++)
-                listExcelTabs.Add(result.Tables[i].TableName.ToString());
+                listExcelTabs.Add(result.Tables[i].TableName);
         }
 
-        private bool converToCSV(String toFilePath)
+        private bool converToCSV(String filepath)
         {
             int iTable = 0;
             string tableData = "";
@@ -498,7 +495,6 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                     if (rows < result.Tables[iTable].Rows.Count) tableData += "\n";
                 }
 
-                string filepath = toFilePath;
                 StreamWriter sw = new StreamWriter(filepath, false);
                 sw.Write(tableData);
                 sw.Close();
@@ -776,7 +772,6 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                         itemBarCodeClone.rotationAngle = itemBarCode.rotationAngle;
                         itemBarCodeClone.font = itemBarCode.font;
                         itemBarCodeClone.fontSize = itemBarCode.fontSize;
-                        itemBarCodeClone.rotationAngle = itemBarCode.rotationAngle;
                         itemBarCodeClone.nameId = itemBarCode.nameId;
                         listbarCodeItem.Add(itemBarCodeClone);
                     }
@@ -968,7 +963,6 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
 
         private void dataCsv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            List<DataGridViewRow> result=new List<DataGridViewRow>(); 
             Console.WriteLine(e.RowIndex.ToString());
         }
 
