@@ -68,8 +68,6 @@ namespace TLWindowsEditorWinFormsDemo
             // This must run before the first window is created, or Windows Forms throws
             // InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             string cleLicence = ConfigDataManagerAppConfig.GetValueFromAppConfig(keyCleActivation);
             ActivationUtil.hassAcces(cleLicence, 0);
 

@@ -100,12 +100,6 @@ namespace TLWindowsEditorWinFormsDemo
             if (propInfo.Name == "BarcodeAlignment")
                 attributes.Add(new TypeConverterAttribute(typeof(TranslatedItemProxy.BarcodeAlignmentConverter)));
             
-            if (propInfo.Name == "CodeAlignment")
-                attributes.Add(new TypeConverterAttribute(typeof(TranslatedItemProxy.BarcodeTextAlignmentConverter)));
-            
-            if (propInfo.Name == "BarcodeAlignment")
-                attributes.Add(new TypeConverterAttribute(typeof(TranslatedItemProxy.BarcodeAlignmentConverter)));
-            
             if (propInfo.Name == "LockAspectRatio")
                 attributes.Add(new TypeConverterAttribute(typeof(TranslatedItemProxy.LockAspectRatioConverter)));
             
