@@ -24,7 +24,6 @@ namespace TLWindowsEditorWinFormsDemo
 {
     { "", new Dictionary<string, string>
         {
-            {"ComerRadius", "Rayon des coins"},
             {"FillColor", "Couleur de remplissage"},
             {"FillColorHex", "Couleur de remplissage (hexadécimal)"},
             {"RotationAngle", "Angle de rotation"},
@@ -434,15 +433,7 @@ namespace TLWindowsEditorWinFormsDemo
                     {
                         if (value is TextAlignment alignment)
                         {
-                            TextAlignmentConverter converter = new TextAlignmentConverter();
-
-                            // Appeler ConvertTo pour obtenir la chaîne personnalisée
-                            object convertedValue = converter.ConvertTo(null, System.Globalization.CultureInfo.InvariantCulture, alignment, typeof(string));
-
-                             
                             return alignment;
-
-
                         }
                     }
 
