@@ -10,8 +10,7 @@ namespace TLWindowsEditorWinFormsDemo.Services
         /// </summary>
         public static String BitmapToZPLII(Bitmap imageToConvert, int posX, int posY)
         {
-            String textZPLII = ZPLII.GetZPLIIImage(imageToConvert, posX, posY);
-            return textZPLII;
+            return ZPLII.GetZPLIIImage(imageToConvert, posX, posY);
         }
     }
 }

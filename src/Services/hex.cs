@@ -7,37 +7,35 @@ namespace TLWindowsEditorWinFormsDemo.Services
     /// </summary>
     internal class hex
     {
-        public String DecryptText(String input)
+        public String DecodeText(String input)
         {
-            String c = "";
-            String e = "";
-            String f = "";
+            String result = "";
+            String hexDigits = "";
+            String character = "";
 
-            char[] g = input.ToCharArray();
-            for (int i = 0; i < g.Length; i++)
+            char[] characters = input.ToCharArray();
+            for (int i = 0; i < characters.Length; i++)
             {
                 // Needs seven characters from i onward. Example: "_x0041_" gives "A". Non-hex
                 // digits make Convert.ToUInt32 throw FormatException.
-                if (g[i] == '_' && i + 6 < g.Length && g[i + 1] == 'x')
+                if (characters[i] == '_' && i + 6 < characters.Length && characters[i + 1] == 'x')
                 {
-                    e = g[i + 2].ToString() + g[i + 3].ToString() + g[i + 4].ToString() + g[i + 5].ToString();
-                    f = getCharFromAscii(e);
-                    c = c + f;
+                    hexDigits = characters[i + 2].ToString() + characters[i + 3].ToString() + characters[i + 4].ToString() + characters[i + 5].ToString();
+                    character = getCharFromAscii(hexDigits);
+                    result = result + character;
                     // With the loop's i++, this also skips the closing seventh character.
                     i = i + 6;
                 }
                 else
                 {
-                    c = c + g[i];
+                    result = result + characters[i];
                 }
             }
-            return c;
+            return result;
         }
         public String getCharFromAscii(String input)
         {
-            String k = "";
-            k = Convert.ToChar(Convert.ToUInt32(input, 16)).ToString();
-            return k;
+            return Convert.ToChar(Convert.ToUInt32(input, 16)).ToString();
         }
     }
 }
