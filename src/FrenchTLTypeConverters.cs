@@ -541,8 +541,7 @@ namespace TLWindowsEditorWinFormsDemo
                 object originalFontUnitValue = original.GetType().GetProperty("Unit")?.GetValue(original);
                 if (originalFontUnitValue != null)
                 {
-                    FontUnit fontUnit = (FontUnit)originalFontUnitValue;
-                    return fontUnit;
+                    return (FontUnit)originalFontUnitValue;
                 }
                 else
                 {
