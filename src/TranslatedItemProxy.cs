@@ -292,7 +292,7 @@ namespace TLWindowsEditorWinFormsDemo
             // This second set hides settings that are shown elsewhere or not wanted, such as
             // colors, validation and cache options. It applies to barcodes and other items alike,
             // so a name added here disappears from every item type.
-            var ignoredProperties2 = new HashSet<string>
+            var unwantedProperties = new HashSet<string>
             {
                 "StrokeStylePattern", "FillColor", "RightToLeft", "DataFieldFormatString", "StrokeThickness",
     "StrokeColorHex", "StrokeColor", "BorderColor", "BackColor", "ForeColor", "CultureName",
@@ -316,7 +316,7 @@ namespace TLWindowsEditorWinFormsDemo
                     // A property is shown only if it is in neither ignore set and is not marked
                     // Browsable(false). The attribute search includes base classes, so a hidden
                     // base property stays hidden.
-                    if (propInfo != null && !ignoredProperties.Contains(prop) && !ignoredProperties2.Contains(prop) &&
+                    if (propInfo != null && !ignoredProperties.Contains(prop) && !unwantedProperties.Contains(prop) &&
                         !propInfo.GetCustomAttributes(typeof(BrowsableAttribute), true).Any(attr => attr is BrowsableAttribute browsable && !browsable.Browsable))
                     {
                         BrowsableProperties.Add(prop);
@@ -329,7 +329,7 @@ namespace TLWindowsEditorWinFormsDemo
                 var props = original.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public);
                 foreach (var propInfo in props)
                 {
-                    if (!ignoredProperties.Contains(propInfo.Name) && !ignoredProperties2.Contains(propInfo.Name) &&
+                    if (!ignoredProperties.Contains(propInfo.Name) && !unwantedProperties.Contains(propInfo.Name) &&
                         !propInfo.GetCustomAttributes(typeof(BrowsableAttribute), true).Any(attr => attr is BrowsableAttribute browsable && !browsable.Browsable))
                     {
                         BrowsableProperties.Add(propInfo.Name);
@@ -1777,9 +1777,9 @@ namespace TLWindowsEditorWinFormsDemo
                         if (blackField != null)
                         {
                             object blackFieldVal = blackField.GetValue(null);
-                            if (blackFieldVal is Neodynamic.SDK.Printing.Color blackField1)
+                            if (blackFieldVal is Neodynamic.SDK.Printing.Color black)
                             {
-                                colors.Add(blackField1);
+                                colors.Add(black);
                             }
                         }
                         else
@@ -1790,9 +1790,9 @@ namespace TLWindowsEditorWinFormsDemo
                         if (whiteField != null)
                         {
                             object whiteFieldVal = whiteField.GetValue(null);
-                            if (whiteFieldVal is Neodynamic.SDK.Printing.Color whiteField1)
+                            if (whiteFieldVal is Neodynamic.SDK.Printing.Color white)
                             {
-                                colors.Add(whiteField1);
+                                colors.Add(white);
                             }
                         }
                         else

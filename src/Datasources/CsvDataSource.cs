@@ -470,7 +470,7 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                 listExcelTabs.Add(result.Tables[i].TableName);
         }
 
-        private bool converToCSV(String filepath)
+        private bool convertToCSV(String filepath)
         {
             int iTable = 0;
             string tableData = "";
@@ -1015,15 +1015,15 @@ namespace TLWindowsEditorWinFormsDemo.Datasources
                     else
                     {
                         this.dataCsv.Rows.Clear();
-                        int i2 = 0;
-                        foreach (DataGridViewRow row2 in this.cloneTable.Rows)
+                        int rowIndex = 0;
+                        foreach (DataGridViewRow clonedRow in this.cloneTable.Rows)
                         {
                             this.dataCsv.Rows.Add();
-                            for (int j2 = 0; j2 < this.num_cols; j2++)
+                            for (int j = 0; j < this.num_cols; j++)
                             {
-                                if (row2.Cells[j2].Value != null) this.dataCsv.Rows[i2].Cells[j2].Value = row2.Cells[j2].Value.ToString();
+                                if (clonedRow.Cells[j].Value != null) this.dataCsv.Rows[rowIndex].Cells[j].Value = clonedRow.Cells[j].Value.ToString();
                             }
-                            i2++;
+                            rowIndex++;
                         }
                     }
                 }
